@@ -73,7 +73,6 @@ namespace Janus.Windows.GridEX
 
         public GridEXRow GetRow()
         {
-            grid.EndEdit();
             return new GridEXRow(grid.Rows[Row]);
         }
 
