@@ -247,6 +247,7 @@ namespace TaskScheduling
             this.txtTaskCount.Size = new System.Drawing.Size(41, 21);
             this.txtTaskCount.TabIndex = 0;
             this.txtTaskCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtTaskCount.TextChanged += new System.EventHandler(this.txtTaskCount_TextChanged);
             // 
             // label1
             // 

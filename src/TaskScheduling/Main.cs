@@ -430,6 +430,7 @@ namespace TaskScheduling
                     Selection();
                 }
                 
+                CalculateProbability();
                 PrintBestSolution();
                 this.Cursor = System.Windows.Forms.Cursors.Default;                
             }   
@@ -740,7 +741,7 @@ namespace TaskScheduling
 
             for (int i = 0; i < iChromosomeCount; i++)
             {
-                int j = 1;
+                int j = 0;
                 while ((double)AggregationProbability[j] < SelectionNumbers[i])
                     j++;
 
@@ -837,6 +838,11 @@ namespace TaskScheduling
             lblFinishingTime.Text = iFinishingTime.ToString();
             lblWaitingTime.Text = Math.Round(CalculateWaitingTime_GA(index), 2).ToString();
             grdOutput.Row = 0;
+        }
+
+        private void txtTaskCount_TextChanged(object sender, EventArgs e)
+        {
+            SetGrid();
         }
 
         private void groupBox2_Enter(object sender, EventArgs e)
