@@ -571,8 +571,9 @@ namespace TaskScheduling
 
             Fitness = new decimal[iChromosomeCount];
 
+            //A schedule that costs nothing counts as the cheapest one that costs something (times are whole, waiting has two decimals)
             for(int i=0;i<iChromosomeCount;i++)
-                Fitness[i] = 1 / (Alpha / 100 * FinishingTime[i] + (1 - Alpha / 100) * WaitingTime[i]);
+                Fitness[i] = 1 / Math.Max(Alpha / 100 * FinishingTime[i] + (1 - Alpha / 100) * WaitingTime[i], 0.0001m);
         }
 
         bool Exists (int[] random,int r)

@@ -121,6 +121,19 @@ namespace TaskScheduling.Tests
         }
 
         [Fact]
+        public void EmptyTaskTimes_RunsToAScheduleThatFinishesAtZero()
+        {
+            SetText("txtTaskCount", "3");
+            SetText("txtProcessCount", "2");
+            SetText("txtChromosomeCount", "4");
+
+            Click("btnGeneticAlgorithm");
+
+            Assert.Equal("0", Field<Label>("lblFinishingTime").Text);
+            Assert.Equal("0", Field<Label>("lblWaitingTime").Text);
+        }
+
+        [Fact]
         public void EmptyChromosomeCount_ShowsMessageAndKeepsTheOutput()
         {
             EnterTasks(2, 3, 5, 4, 6, 8);
