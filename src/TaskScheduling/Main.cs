@@ -488,7 +488,6 @@ namespace TaskScheduling
             }
             else
             {
-                iBinTask = 0;
                 Random random = new Random();
 
                 iBinTask = ConvertToBinaryNumber(iProcessorCount - 1, 0).Length;
@@ -498,10 +497,7 @@ namespace TaskScheduling
 
                 for (int i = 0; i < iChromosomeCount; i++)
                     for (int j = 0; j < iTaskCount; j++)
-                    {
-                        int RANDOM_NUMBER = random.Next(0, iProcessorCount);
-                        Chromosome[i, j] = ConvertToBinaryNumber(RANDOM_NUMBER, iBinTask);
-                    }
+                        Chromosome[i, j] = ConvertToBinaryNumber(random.Next(0, iProcessorCount), iBinTask);
 
                 return true;
             }
