@@ -637,7 +637,7 @@ namespace TaskScheduling
         void Mutation()
         {
             Random random = new Random();
-            double PRO = random.NextDouble();
+            double dMutationThreshold = random.NextDouble();
 
             for (int i = 0; i < iChromosomeCount; i++)
             {
@@ -647,7 +647,7 @@ namespace TaskScheduling
                         string temp = Chromosome[i, j];
 
                         for (int k = 0; k < temp.Length; k++)
-                            if (random.NextDouble() > PRO)
+                            if (random.NextDouble() > dMutationThreshold)
                                 if (temp[k] == '0')
                                     if (k == 0)
                                     {
