@@ -244,7 +244,7 @@ namespace TaskScheduling
                     iTotal += iMatrix[3, i]; 
 
 
-                return Math.Round ((decimal)iTotal / (decimal)iTaskCount, 2);
+                return Math.Round ((decimal)iTotal / iTaskCount, 2);
             }
             catch (Exception ex)
             {
@@ -531,7 +531,7 @@ namespace TaskScheduling
                 for (int i = 0; i < iTaskCount; i++)
                     iTotal += iMatrix[3, i];
 
-                return Math.Round( (decimal)iTotal / (decimal)iTaskCount, 2);
+                return Math.Round( (decimal)iTotal / iTaskCount, 2);
             }
             catch (Exception ex)
             {
@@ -563,7 +563,7 @@ namespace TaskScheduling
         /// </summary>
         void CalculateFitness()
         {
-            Alpha = (decimal)Convert.ToByte(txtAlpha.Text);
+            Alpha = Convert.ToByte(txtAlpha.Text);
 
             Fitness = new decimal[iChromosomeCount];
 
