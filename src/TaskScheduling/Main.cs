@@ -179,7 +179,7 @@ namespace TaskScheduling
 
             for (int iCounter = 1; iCounter < iProcessorCount; iCounter++)
             {
-                if (!(Processor[iCounter] >= iMin))
+                if (Processor[iCounter] < iMin)
                 {
                     iMin = Processor[iCounter];
                     iFreeProcessor = iCounter;
@@ -201,7 +201,7 @@ namespace TaskScheduling
 
                 for (int iCounter = 1; iCounter < iProcessorCount; iCounter++)
                 {
-                    if (!(Processor[iCounter] <= iMax))
+                    if (Processor[iCounter] > iMax)
                         iMax = Processor[iCounter];
                 }
 
