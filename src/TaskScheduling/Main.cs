@@ -658,7 +658,7 @@ namespace TaskScheduling
                                 else
                                     if (k == 0)
                                     {
-                                        if (!(k + 1 > temp.Length - k - 1))
+                                        if (k + 1 <= temp.Length - k - 1)
                                             temp = "0" + temp.Substring(k + 1, temp.Length - k - 1);
                                         else
                                             temp = "0";
